@@ -144,11 +144,11 @@ namespace XRay
 
             foreach (FileInfo fileInfo in di.GetFiles("*.png"))
             {
-                string fileName = fileInfo.ToString();
+                string fileName = fileInfo.Name;
 
                 fileName = fileName.Replace("[", "").Replace("-", "").Replace("?", "").Replace("!", "").Replace(")", "").Replace("(", "").Replace(",", "").Replace(":", "").Replace("]", "").Replace("_", "");
 
-                File.Move(fileInfo.FullName, di.FullName + "\\" + fileName);
+                File.Move(fileInfo.FullName, di.FullName + "/" + fileName);
 
                 InputFiles.Add(directoryInputName.Replace("\\", "/") + "/" + fileName);
 
@@ -388,7 +388,7 @@ namespace XRay
         {
             DirectoryInfo di = new DirectoryInfo(pathload);
             foreach (FileInfo fileInfo in di.GetFiles())
-                fileInfo.CopyTo(pathsave + "\\" + fileInfo.Name, true);
+                fileInfo.CopyTo(pathsave + "/" + fileInfo.Name, true);
         }
 
 

@@ -1,0 +1,1 @@
+xray-recognizer work/input work/output
