@@ -118,7 +118,10 @@ namespace XRay
 
             foreach (FileInfo imagefile in fotoPathLoad.GetFiles("*.png", SearchOption.AllDirectories))
             {
-                imagefile.CopyTo((saveWorkPath + "/input/" + imagefile.Name));
+                string copyName = imagefile.Name;
+                for (int n = 2; File.Exists(saveWorkPath + "/input/" + copyName); n++)
+                    copyName = Path.GetFileNameWithoutExtension(imagefile.Name) + " " + n + imagefile.Extension;
+                imagefile.CopyTo((saveWorkPath + "/input/" + copyName));
             }
 
             string timeWork = string.Empty;
@@ -148,6 +151,10 @@ namespace XRay
 
                 fileName = fileName.Replace("[", "").Replace("-", "").Replace("?", "").Replace("!", "").Replace(")", "").Replace("(", "").Replace(",", "").Replace(":", "").Replace("]", "").Replace("_", "");
 
+                string cleanName = fileName;
+                for (int n = 2; fileName != fileInfo.Name && File.Exists(di.FullName + "/" + fileName); n++)
+                    fileName = Path.GetFileNameWithoutExtension(cleanName) + " " + n + fileInfo.Extension;
+
                 File.Move(fileInfo.FullName, di.FullName + "/" + fileName);
 
                 InputFiles.Add(directoryInputName.Replace("\\", "/") + "/" + fileName);
@@ -164,6 +171,7 @@ namespace XRay
             }
             );
 
+            process = null;
             backgroundWorkerProcess.RunWorkerAsync();
 
             procStart.FileName = "cmd.exe";
@@ -176,6 +184,14 @@ namespace XRay
             while (backgroundWorkerProcess.IsBusy)
             {
                 Application.DoEvents();
+            }
+
+            if (new DirectoryInfo(saveWorkPath + "/output").GetFiles().Length < InputFiles.Count * 2 + 1)
+            {
+                Cursor = Cursors.Default;
+                buttonWork.Enabled = true;
+                MessageBox.Show("Не удалось распознать снимки!", "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             AddLung(lungs, InputFiles.Count);
@@ -227,8 +243,9 @@ namespace XRay
                 }
 
                 using (FileStream fs = File.OpenRead(saveWorkPath + "/output/" + FileProcessImages[i].Replace(".png", ".jpg")))
+                using (Image image = Image.FromStream(fs))
                 {
-                    lungs[i].ImageLung = (Bitmap)Image.FromStream(fs);
+                    lungs[i].ImageLung = new Bitmap(image);
                 }
 
             }
@@ -247,12 +264,12 @@ namespace XRay
             timeWork += " Время потраченное на анализ " + lungs.Count.ToString() + " снимков = " + (Math.Round(stopWatchTime.Elapsed.TotalSeconds, 1) - timeAddLung).ToString() + " секунд.";
 
             timeWork += " Общее время выполнения = " + Math.Round(stopWatchTime.Elapsed.TotalSeconds, 1).ToString() + " секунд. Что состовляет "
-                + Math.Round(lungs.Count/Math.Round(stopWatchTime.Elapsed.TotalSeconds), 1).ToString() + " снимков в секунду.";
+                + Math.Round(lungs.Count/stopWatchTime.Elapsed.TotalSeconds, 1).ToString() + " снимков в секунду.";
 
             MessageBox.Show(timeWork, "Информация!", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             labelProcessAnaliz.Text = "Распознавание снимков: " +
-            Math.Round(lungs.Count / Math.Round(stopWatchTime.Elapsed.TotalSeconds), 1).ToString() + " в секунду.";
+            Math.Round(lungs.Count / stopWatchTime.Elapsed.TotalSeconds, 1).ToString() + " в секунду.";
 
             stopWatchTime.Reset();
 
@@ -312,7 +329,7 @@ namespace XRay
                 Application.DoEvents();
                 backgroundWorkerProcess.ReportProgress(fileCount);
 
-            } while (fileCount < InputFiles.Count * 2 + 1);
+            } while (fileCount < InputFiles.Count * 2 + 1 && (process == null || !process.HasExited));
 
             e.Cancel = true;
         }

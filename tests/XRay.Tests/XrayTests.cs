@@ -20,6 +20,8 @@ namespace XRay.Tests
             SaveImage(load + "/patient_1 (a).png", Color.FromArgb(50, 50, 50));
             Directory.CreateDirectory(load + "/day2");
             SaveImage(load + "/day2/b.png", Color.FromArgb(200, 200, 200));
+            SaveImage(load + "/b.png", Color.FromArgb(100, 100, 100));
+            SaveImage(load + "/patient1 a.png", Color.FromArgb(150, 150, 150));
 
             using (Xray form = Open())
             {
@@ -27,7 +29,7 @@ namespace XRay.Tests
                 List<string> shown = Run(() => Click(form, "buttonWork"));
 
                 Assert.Single(shown);
-                Assert.Equal(new[] { "b.png", "patient1 a.png" }, form.lungs.Select(l => l.Name).OrderBy(n => n));
+                Assert.Equal(new[] { "b 2.png", "b.png", "patient1 a 2.png", "patient1 a.png" }, form.lungs.Select(l => l.Name).OrderBy(n => n));
                 foreach (Xray.Lung lung in form.lungs)
                 {
                     string[] best = File.ReadAllLines(Exe + "/work/output/" + lung.Name.Replace(".png", ".txt"))
@@ -40,10 +42,12 @@ namespace XRay.Tests
         }
 
         [Fact]
-        public void WorkWithoutImagesShowsItsErrorAndListsNothing()
+        public void WorkWithoutImagesOrResultsShowsItsErrorAndListsNothing()
         {
             string noImages = NewFolder();
             File.WriteAllText(noImages + "/notes.txt", "no images");
+            string damaged = NewFolder();
+            File.WriteAllText(damaged + "/damaged.png", "no image");
             using (Xray form = Open())
             {
                 Assert.Equal(new[] { "Укажите папку со снимками пациента!" }, Run(() =>
@@ -56,6 +60,13 @@ namespace XRay.Tests
                     form.Controls.Find("textBoxPathLoad", true)[0].Text = noImages;
                     Click(form, "buttonWork");
                 }));
+                // A program that waits for results that never come would hang the test: after a minute one more file lets it go on.
+                using (new System.Threading.Timer(_ => File.WriteAllText(Exe + "/work/output/late", ""), null, 60000, -1))
+                    Assert.Equal(new[] { "Не удалось распознать снимки!" }, Run(() =>
+                    {
+                        form.Controls.Find("textBoxPathLoad", true)[0].Text = damaged;
+                        Click(form, "buttonWork");
+                    }));
                 Assert.Empty(form.lungs);
             }
         }
