@@ -100,7 +100,6 @@ namespace XRay
             ClearWorkFolder(saveWorkPath);
 
             progressBarAnaliz.Value = 0;
-            string message = string.Empty;
 
             buttonWork.Enabled = false;
 
@@ -212,13 +211,11 @@ namespace XRay
 
                     char[] delimiter = new char[] { ' ', '\t', '\r','\n','%' };
 
-                    string[] wordsFromFile = textFromFile.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-
                     char[] delimiter1 = new char[] { '\r', '\n' };
 
                     string[] wordsStringFromFile = textFromFile.Split(delimiter1, StringSplitOptions.RemoveEmptyEntries);
 
-                    double maxChance=double.MinValue; ;
+                    double maxChance=double.MinValue;
 
                     string stateCor = string.Empty;
 
