@@ -211,24 +211,24 @@ namespace XRay
 
                     char[] delimiter = new char[] { ' ', '\t', '\r','\n','%' };
 
-                    char[] delimiter1 = new char[] { '\r', '\n' };
+                    char[] lineDelimiter = new char[] { '\r', '\n' };
 
-                    string[] wordsStringFromFile = textFromFile.Split(delimiter1, StringSplitOptions.RemoveEmptyEntries);
+                    string[] linesFromFile = textFromFile.Split(lineDelimiter, StringSplitOptions.RemoveEmptyEntries);
 
                     double maxChance=double.MinValue;
 
                     string stateCor = string.Empty;
 
-                    foreach (string wordFromFile in wordsStringFromFile)
+                    foreach (string lineFromFile in linesFromFile)
                     {
-                        if (!string.IsNullOrWhiteSpace(wordFromFile))
+                        if (!string.IsNullOrWhiteSpace(lineFromFile))
                         {
-                            string[] word = wordFromFile.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-                            double chance = Convert.ToDouble(word[1], System.Globalization.CultureInfo.InvariantCulture);
+                            string[] words = lineFromFile.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+                            double chance = Convert.ToDouble(words[1], System.Globalization.CultureInfo.InvariantCulture);
                             if (chance > maxChance)
                             {
                                 maxChance = chance;
-                                stateCor = word[0];
+                                stateCor = words[0];
                             }
                         }
                     }
