@@ -44,7 +44,7 @@ namespace XRay
             this.buttonPathLoad = new System.Windows.Forms.Button();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.dataGridViewLung = new System.Windows.Forms.DataGridView();
-            this.ColumnState = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnChance = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pictureBoxLung = new System.Windows.Forms.PictureBox();
             this.backgroundWorkerProcess = new System.ComponentModel.BackgroundWorker();
@@ -212,7 +212,7 @@ namespace XRay
             this.dataGridViewLung.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCells;
             this.dataGridViewLung.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridViewLung.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.ColumnState,
+            this.ColumnName,
             this.ColumnChance});
             this.dataGridViewLung.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewLung.Location = new System.Drawing.Point(0, 0);
@@ -222,16 +222,16 @@ namespace XRay
             this.dataGridViewLung.Size = new System.Drawing.Size(460, 534);
             this.dataGridViewLung.TabIndex = 0;
             // 
-            // ColumnState
+            // ColumnName
             // 
-            this.ColumnState.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.ColumnState.DataPropertyName = "Name";
+            this.ColumnName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.ColumnName.DataPropertyName = "Name";
             dataGridViewCellStyle1.NullValue = null;
-            this.ColumnState.DefaultCellStyle = dataGridViewCellStyle1;
-            this.ColumnState.FillWeight = 20F;
-            this.ColumnState.HeaderText = "Снимок";
-            this.ColumnState.Name = "ColumnState";
-            this.ColumnState.ReadOnly = true;
+            this.ColumnName.DefaultCellStyle = dataGridViewCellStyle1;
+            this.ColumnName.FillWeight = 20F;
+            this.ColumnName.HeaderText = "Снимок";
+            this.ColumnName.Name = "ColumnName";
+            this.ColumnName.ReadOnly = true;
             // 
             // ColumnChance
             // 
@@ -309,7 +309,7 @@ namespace XRay
         private System.Windows.Forms.BindingSource bindingSourceLung;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialogPathSave;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialogPathLoad;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnState;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnName;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnChance;
     }
 }
