@@ -120,16 +120,12 @@ namespace XRay
                 string copyName = imagefile.Name;
                 for (int n = 2; File.Exists(saveWorkPath + "/input/" + copyName); n++)
                     copyName = Path.GetFileNameWithoutExtension(imagefile.Name) + " " + n + imagefile.Extension;
-                imagefile.CopyTo((saveWorkPath + "/input/" + copyName));
+                imagefile.CopyTo(saveWorkPath + "/input/" + copyName);
             }
 
             string timeWork = string.Empty;
 
-            bool WorkExecute = false;
-
-            if (di.GetFiles("*.png").Length != 0) WorkExecute = true;
-
-            if (!WorkExecute)
+            if (di.GetFiles("*.png").Length == 0)
             {
                 Cursor = Cursors.Default;
                 buttonWork.Enabled = true;
@@ -364,12 +360,10 @@ namespace XRay
 
         private string PathInputDirectory()
         {
-            DirectoryInfo di = null;
             string path = string.Empty;
             if (folderBrowserDialogPathLoad.ShowDialog() == DialogResult.OK)
             {
-                di = new DirectoryInfo(folderBrowserDialogPathLoad.SelectedPath);
-                path = di.FullName;
+                path = new DirectoryInfo(folderBrowserDialogPathLoad.SelectedPath).FullName;
             }
             return path;
         }
