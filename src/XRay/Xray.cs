@@ -117,10 +117,7 @@ namespace XRay
 
             foreach (FileInfo imagefile in fotoPathLoad.GetFiles("*.png", SearchOption.AllDirectories))
             {
-                string copyName = imagefile.Name;
-                for (int n = 2; File.Exists(saveWorkPath + "/input/" + copyName); n++)
-                    copyName = Path.GetFileNameWithoutExtension(imagefile.Name) + " " + n + imagefile.Extension;
-                imagefile.CopyTo(saveWorkPath + "/input/" + copyName);
+                imagefile.CopyTo(saveWorkPath + "/input/" + FreeName(saveWorkPath + "/input", imagefile.Name));
             }
 
             string timeWork = string.Empty;
@@ -146,9 +143,8 @@ namespace XRay
 
                 fileName = fileName.Replace("[", "").Replace("-", "").Replace("?", "").Replace("!", "").Replace(")", "").Replace("(", "").Replace(",", "").Replace(":", "").Replace("]", "").Replace("_", "");
 
-                string cleanName = fileName;
-                for (int n = 2; fileName != fileInfo.Name && File.Exists(di.FullName + "/" + fileName); n++)
-                    fileName = Path.GetFileNameWithoutExtension(cleanName) + " " + n + fileInfo.Extension;
+                if (fileName != fileInfo.Name)
+                    fileName = FreeName(di.FullName, fileName);
 
                 File.Move(fileInfo.FullName, di.FullName + "/" + fileName);
 
@@ -300,6 +296,14 @@ namespace XRay
                 infosOutput[i].Delete();
             }
 
+        }
+
+        private static string FreeName(string folder, string name)
+        {
+            string freeName = name;
+            for (int n = 2; File.Exists(folder + "/" + freeName); n++)
+                freeName = Path.GetFileNameWithoutExtension(name) + " " + n + Path.GetExtension(name);
+            return freeName;
         }
 
         public void AddLung(BindingList<Lung> lungsB, int count)
